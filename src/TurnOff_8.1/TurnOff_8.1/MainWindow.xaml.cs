@@ -51,6 +51,8 @@ namespace TurnOff_8._1
                     break;
                 case 4:
                     timer.Visibility = System.Windows.Visibility.Visible;
+                    psi.Arguments = "";
+                    TimeChange(sender, e);
                     break;
                     
             }
