@@ -14,26 +14,26 @@ namespace TurnOff_8._1
         public MainWindow()
         {
             InitializeComponent();
-            timer.Visibility = System.Windows.Visibility.Hidden;
-            Abort.Visibility = System.Windows.Visibility.Hidden;
-            Go.Visibility = System.Windows.Visibility.Visible;
+            timer.Visibility = Visibility.Hidden;
+            Abort.Visibility = Visibility.Hidden;
+            Go.Visibility = Visibility.Visible;
         }
 
         private void Execute(object sender, RoutedEventArgs e)
         {
-            Abort.Visibility = System.Windows.Visibility.Visible;
+            Abort.Visibility = Visibility.Visible;
             psi.UseShellExecute = false;
             psi.CreateNoWindow = true;
             psi.WorkingDirectory = "C://";
             psi.FileName = "cmd";
             Process.Start(psi);
-            Go.Visibility = System.Windows.Visibility.Hidden;
+            Go.Visibility = Visibility.Hidden;
         }
 
         private void GetChange(object sender, SelectionChangedEventArgs e)
         {
 
-            timer.Visibility = System.Windows.Visibility.Hidden;
+            timer.Visibility = Visibility.Hidden;
             int index = soptions.SelectedIndex;
             switch (index)
             {
@@ -50,7 +50,7 @@ namespace TurnOff_8._1
                     psi.Arguments = "/C shutdown.exe -r";
                     break;
                 case 4:
-                    timer.Visibility = System.Windows.Visibility.Visible;
+                    timer.Visibility = Visibility.Visible;
                     psi.Arguments = "";
                     TimeChange(sender, e);
                     break;
@@ -110,8 +110,8 @@ namespace TurnOff_8._1
             abortInfo.Arguments = "/C shutdown -a";
             Process.Start(abortInfo);
             MessageBox.Show("Shutdown Aborted !");
-            Abort.Visibility = System.Windows.Visibility.Hidden;
-            Go.Visibility = System.Windows.Visibility.Visible;
+            Abort.Visibility = Visibility.Hidden;
+            Go.Visibility = Visibility.Visible;
         }
 
         
