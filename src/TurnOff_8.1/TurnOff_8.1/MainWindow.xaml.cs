@@ -34,8 +34,7 @@ namespace TurnOff_8._1
         {
 
             timer.Visibility = Visibility.Hidden;
-            int index = soptions.SelectedIndex;
-            switch (index)
+            switch (soptions.SelectedIndex)
             {
                 case 0:
                     psi.Arguments = "/C shutdown /p";
@@ -62,8 +61,7 @@ namespace TurnOff_8._1
 
         private void TimeChange(object sender, SelectionChangedEventArgs e)
         {
-            int timeindex = timer.SelectedIndex;
-            switch (timeindex)
+            switch (timer.SelectedIndex)
             {
                 case 0:
                     psi.Arguments = "/C shutdown /s /f /t 20";
