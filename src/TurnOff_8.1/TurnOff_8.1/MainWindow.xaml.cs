@@ -30,7 +30,7 @@ namespace TurnOff_8._1
             Go.Visibility = Visibility.Hidden;
         }
 
-        private void GetChange(object sender, SelectionChangedEventArgs e)
+        private void OptionChange(object sender, SelectionChangedEventArgs e)
         {
 
             timer.Visibility = Visibility.Hidden;
