@@ -34,7 +34,7 @@ namespace TurnOff_8._1
         {
 
             timer.Visibility = Visibility.Hidden;
-            switch (options.SelectedIndex)
+            switch (soptions.SelectedIndex)
             {
                 case 0:
                     psi.Arguments = "/C shutdown /p";
